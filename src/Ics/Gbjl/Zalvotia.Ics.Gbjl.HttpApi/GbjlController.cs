@@ -1,0 +1,12 @@
+using Zalvotia.Ics.Gbjl.Localization;
+using Volo.Abp.AspNetCore.Mvc;
+
+namespace Zalvotia.Ics.Gbjl;
+
+public abstract class GbjlController : AbpControllerBase
+{
+    protected GbjlController()
+    {
+        LocalizationResource = typeof(GbjlResource);
+    }
+}
