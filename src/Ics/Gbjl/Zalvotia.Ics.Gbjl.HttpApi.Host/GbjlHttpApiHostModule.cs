@@ -1,0 +1,8 @@
+using Volo.Abp.Modularity;
+
+namespace Zalvotia.Ics.Gbjl;
+
+[DependsOn(typeof(GbjlHttpApiModule))]
+public class GbjlHttpApiHostModule : AbpModule
+{
+}
