@@ -18,11 +18,11 @@ public class GbjlDailyRecordAppService(GbjlDbContext dbContext)
         var members = await DbContext.Set<GbjlMember>().Include(m => m.Project).Include(m => m.Section)
             .Include(m => m.Department).Include(m => m.Job).OrderBy(m => m.Name).ToListAsync();
         // An overtime record of the day comes first, then the earliest.
-        var records = await DbContext.Set<GbjlDailyRecord>().Where(r => r.StartTime >= month && r.StartTime < month.AddMonths(1))
-            .OrderBy(r => !r.IsOverTime).ThenBy(r => r.StartTime).ToListAsync();
+        var records = (await DbContext.Set<GbjlDailyRecord>().Where(r => r.StartTime >= month && r.StartTime < month.AddMonths(1))
+            .OrderBy(r => !r.IsOverTime).ThenBy(r => r.StartTime).ToListAsync()).ToLookup(r => (r.MemberId, r.StartTime.Date));
         var days = Enumerable.Range(0, DateTime.DaysInMonth(month.Year, month.Month)).Select(d => month.AddDays(d)).ToList();
         return new(members.Select(m => new GbjlDailyMonthlyReportDto(m.Adapt<GbjlMemberDto>(), days.Select(day =>
-            records.FirstOrDefault(r => r.MemberId == m.Id && r.StartTime.Date == day) is { } record
+            records[(m.Id, day)].FirstOrDefault() is { } record
                 ? new GbjlDailyMonthlyReportItemDto(record.IsOverTime ? OverTime : Normal, record.StartTime)
                 : new GbjlDailyMonthlyReportItemDto(Un, null)).ToList())).ToList());
     }
