@@ -70,12 +70,11 @@ public class GbjlDailyRecordController : GbjlController, IGbjlDailyRecordAppServ
         [Route("monthly-report-export")]
         public virtual async Task<IActionResult> GetMonthlyReportListExportAsync(GbjlDailyMonthlyReportGetListInput input)
         {
-            List<ExcelHelper.Column> columns = null;
             var result = await _service.GetMonthlyReportListAsync(input);
             var dtos = result.Items;
 
             // 构建表头
-            columns = new List<ExcelHelper.Column>
+            var columns = new List<ExcelHelper.Column>
             {
                 new()
                 {
