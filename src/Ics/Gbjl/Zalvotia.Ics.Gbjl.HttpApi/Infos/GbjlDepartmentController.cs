@@ -10,7 +10,7 @@ using Volo.Abp.Application.Services;
 namespace Zalvotia.Ics.Gbjl.Infos;
 
 [RemoteService(Name = "Gbjl")]
-[Route("/api/ics/gbjl/infos/department")]
+[Route($"{GbjlHttpApiConsts.Infos}/department")]
 public class GbjlDepartmentController(IGbjlDepartmentAppService service) : GbjlController, IGbjlDepartmentAppService
 {
     [HttpPost]

@@ -14,7 +14,7 @@ using NPOI.SS.UserModel;
 namespace Zalvotia.Ics.Gbjl.Records;
 
 [RemoteService(Name = "Gbjl")]
-[Route("/api/ics/gbjl/records/daily-record")]
+[Route($"{GbjlHttpApiConsts.Records}/daily-record")]
 public class GbjlDailyRecordController : GbjlController, IGbjlDailyRecordAppService
 {
     private readonly IGbjlDailyRecordAppService _service;

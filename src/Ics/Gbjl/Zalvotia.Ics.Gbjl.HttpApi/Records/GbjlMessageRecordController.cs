@@ -10,7 +10,7 @@ using Volo.Abp.Application.Services;
 namespace Zalvotia.Ics.Gbjl.Records;
 
 [RemoteService(Name = "Gbjl")]
-[Route("/api/ics/gbjl/records/message-record")]
+[Route($"{GbjlHttpApiConsts.Records}/message-record")]
 public class GbjlMessageRecordController : GbjlController,IGbjlMessageRecordAppService
 {
     private readonly IGbjlMessageRecordAppService _service;

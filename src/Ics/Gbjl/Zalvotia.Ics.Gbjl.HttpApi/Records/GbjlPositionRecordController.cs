@@ -9,7 +9,7 @@ using Volo.Abp.Application.Services;
 namespace Zalvotia.Ics.Gbjl.Records;
 
 [RemoteService(Name = "Gbjl")]
-[Route("/api/ics/gbjl/records/position-record")]
+[Route($"{GbjlHttpApiConsts.Records}/position-record")]
 public class GbjlPositionRecordController : GbjlController, IGbjlPositionRecordAppService
 {
     private readonly IGbjlPositionRecordAppService _service;
